@@ -1,0 +1,155 @@
+using System.Net.Http;
+using System.Security.Cryptography;
+using System.Text.Json;
+using System.Xml.Linq;
+
+namespace SelvoRia.Core;
+
+public sealed class ServerInfo
+{
+    public required string Name { get; init; }
+    public required string Host { get; init; }
+    public string CountryCode { get; init; } = "";
+    public string? FlagName { get; set; }
+    public int? PingMs { get; set; }
+    public double? Lat { get; init; }
+    public double? Lng { get; init; }
+}
+
+internal static class LegacySettingsMigrator
+{
+    /// <summary>
+    /// Copies settings from the newest legacy config into target; it never throws, and a partial
+    /// copy is possible only if a setter fails after earlier fields were applied.
+    /// </summary>
+    public static void TryMigrate(FlowSettings target)
+    {
+        try
+        {
+            var configPath = FindLatestLegacyConfig();
+            if (configPath is null) return;
+
+            // Names are matched case-insensitively, and a repeated name makes ToDictionary throw,
+            // which the catch below swallows, so nothing at all is migrated from that file.
+            var values = XDocument.Load(configPath).Descendants("setting")
+                .Where(s => s.Attribute("name") is not null)
+                .ToDictionary(
+                    s => s.Attribute("name")!.Value,
+                    s => s.Element("value")?.Value ?? "",
+                    StringComparer.OrdinalIgnoreCase);
+
+            // Each field is applied separately, so a missing or unreadable entry leaves the
+            // matching value in target untouched.
+            Set(values, "DeviceID", v => target.DeviceId = v);
+            Set(values, "Username", v => target.Username = v);
+            Set(values, "Password", v => target.Password = v);
+            Set(values, "FlowTCP", v => target.FlowTcp = v);
+            Set(values, "FlowUDP", v => target.FlowUdp = v);
+            Set(values, "Server", v => target.Server = v);
+            SetBool(values, "LoggedIn", v => target.LoggedIn = v);
+            SetBool(values, "DisableTCP", v => target.DisableTcp = v);
+            SetBool(values, "HideTapInstallPrompt", v => target.HideTapInstallPrompt = v);
+        }
+        catch
+        {
+            // Settings migration is convenience-only. A bad legacy file must
+            // never prevent the new client from opening.
+        }
+    }
+
+    private static string? FindLatestLegacyConfig()
+    {
+        var roaming = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+        if (!Directory.Exists(roaming)) return null;
+
+        // Searches every user.config under local application data whose path mentions SelvoRia and
+        // picks the most recently written one, since several client builds may each have left
+        // their own folder.
+        return Directory.EnumerateFiles(roaming, "user.config", SearchOption.AllDirectories)
+            .Where(p => p.Contains("SelvoRia", StringComparison.OrdinalIgnoreCase))
+            .OrderByDescending(File.GetLastWriteTimeUtc)
+            .FirstOrDefault();
+    }
+
+    private static void Set(IDictionary<string, string> values, string key, Action<string> apply)
+    {
+        // Empty strings are skipped so a blank legacy value never overwrites an existing one.
+        if (values.TryGetValue(key, out var value) && !string.IsNullOrEmpty(value)) apply(value);
+    }
+
+    private static void SetBool(IDictionary<string, string> values, string key, Action<bool> apply)
+    {
+        // Values that bool.TryParse rejects are ignored rather than treated as false.
+        if (values.TryGetValue(key, out var value) && bool.TryParse(value, out var parsed)) apply(parsed);
+    }
+}
+
+public sealed class LoginResult
+{
+    public bool Success { get; init; }
+    public string? Message { get; init; }
+    public string? PasswordCipher { get; init; }
+    public string? FlowTcpCipher { get; init; }
+    public string? FlowUdpCipher { get; init; }
+    public bool DisableTcp { get; init; }
+
+    /// <summary>
+    /// Shortcut for an unsuccessful result that carries only a message.
+    /// </summary>
+    public static LoginResult Failure(string message) => new() { Success = false, Message = message };
+}
+
+public sealed class ConnectionStateChangedEventArgs : EventArgs
+{
+    public ConnectionStateChangedEventArgs(ConnectionState state, string statusText, ConnectionStage stage = ConnectionStage.None)
+        => (State, StatusText, Stage) = (state, statusText, stage);
+    public ConnectionState State { get; }
+    public string StatusText { get; }
+    public ConnectionStage Stage { get; }
+}
+public sealed class ConnectionAttemptEventArgs : EventArgs
+{
+    public ConnectionAttemptEventArgs(VpnProtocol protocol, int attempt, bool started, int exitCode)
+        => (Protocol, Attempt, Started, ExitCode) = (protocol, attempt, started, exitCode);
+    public VpnProtocol Protocol { get; }
+    public int Attempt { get; }
+    public bool Started { get; }
+    public int ExitCode { get; }
+}
+public sealed class ConnectionFailureEventArgs : EventArgs
+{
+    public ConnectionFailureEventArgs(VpnProtocol protocol, string host, string resolvedHost, int exitCode) => (Protocol, Host, ResolvedHost, ExitCode) = (protocol, host, resolvedHost, exitCode);
+    public VpnProtocol Protocol { get; } public string Host { get; }
+    public string ResolvedHost { get; } public int ExitCode { get; }
+}
+public sealed class HostDiscoveryFailedEventArgs : EventArgs
+{
+    public HostDiscoveryFailedEventArgs(int hostsProbed, TimeSpan elapsed) => (HostsProbed, Elapsed) = (hostsProbed, elapsed);
+    public int HostsProbed { get; }
+    public TimeSpan Elapsed { get; }
+}
+
+public sealed class PingService
+{
+    public async Task<int?> PingAsync(string host, int timeoutMs = 3000, CancellationToken ct = default)
+    {
+        try
+        {
+            using var p = new System.Net.NetworkInformation.Ping();
+            var reply = await p.SendPingAsync(host, timeoutMs).ConfigureAwait(false);
+            // The token is only checked once the reply arrives, so cancelling never shortens the
+            // wait beyond timeoutMs; the resulting exception is caught below and also yields null.
+            ct.ThrowIfCancellationRequested();
+            // Null unless the reply succeeded; the round-trip time is in milliseconds.
+            return reply.Status == System.Net.NetworkInformation.IPStatus.Success
+                   ? (int)reply.RoundtripTime
+                   : null;
+        }
+        catch
+        {
+            // Any failure, including an unresolvable host, a timeout or a cancellation, is
+            // reported as null, the same as an unreachable server.
+            return null;
+        }
+    }
+}
