@@ -128,7 +128,7 @@ namespace SelvoRia
             var p = new Process();
             if (connected > 0)
             {
-                var proc = new ProcessStartInfo("c:\\windows\\system32\\rasdial.exe", "/DISCONNECT");
+                var proc = new ProcessStartInfo("rasdial.exe", "/DISCONNECT");
                 proc.UseShellExecute = false;
                 proc.RedirectStandardOutput = true;
                 proc.WindowStyle = ProcessWindowStyle.Hidden;
@@ -148,7 +148,7 @@ namespace SelvoRia
                 Button1.Text = "Connecting 1/2";
                 Button1.Enabled = false;
                 string postData = "password=" + Uri.EscapeDataString(TextBox2.Text);
-                var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("https://vpn-portal.example/vpn/windows/verify.php?username=" + Uri.EscapeDataString(TextBox1.Text));
+                var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(My.MySettingsProperty.Settings.PortalUrl + "windows/verify.php?username=" + Uri.EscapeDataString(TextBox1.Text));
                 request.Method = "POST";
                 request.ContentType = "application/x-www-form-urlencoded";
                 // The character count equals the byte count only because EscapeDataString leaves
@@ -159,6 +159,7 @@ namespace SelvoRia
                 var response = (System.Net.HttpWebResponse)request.GetResponse();
                 var sr = new StreamReader(response.GetResponseStream());
                 string rString = sr.ReadLine();
+                sr.Close();
                 // A reply longer than one character replaces the password box. That text is what
                 // gets saved and then passed to rasdial.
                 if (rString.Length > 1)
@@ -184,13 +185,13 @@ namespace SelvoRia
             {
                 Console.WriteLine("Connect PPTP");
                 FileSystem.FileCopy(currentPath + "/SelvoRiapptp.pbk", currentPath + "/SelvoRiapptp-1.pbk");
-                cmdArgs = "SelvoRiaPPTP " + QuoteArgument(TextBox1.Text) + " " + QuoteArgument(TextBox2.Text) + " /PHONE:" + QuoteArgument(serverHost) + " /PHONEBOOK:\"" + currentPath + "\\FlowVPNpptp-1.pbk\"";
+                cmdArgs = "SelvoRiaPPTP " + QuoteArgument(TextBox1.Text) + " " + QuoteArgument(TextBox2.Text) + " /PHONE:" + QuoteArgument(serverHost) + " /PHONEBOOK:\"" + currentPath + "\\SelvoRiapptp-1.pbk\"";
             }
             else
             {
                 Console.WriteLine("Connect IPSec");
                 FileSystem.FileCopy(currentPath + "/SelvoRiaIPSec.pbk", currentPath + "/SelvoRiaIPSec-1.pbk");
-                cmdArgs = "SelvoRiaIPSecIkev2 " + QuoteArgument(TextBox1.Text) + " " + QuoteArgument(TextBox2.Text) + " /PHONE:" + QuoteArgument(serverHost) + " /PHONEBOOK:\"" + currentPath + "\\FlowVPNIPSec-1.pbk\"";
+                cmdArgs = "SelvoRiaIPSecIkev2 " + QuoteArgument(TextBox1.Text) + " " + QuoteArgument(TextBox2.Text) + " /PHONE:" + QuoteArgument(serverHost) + " /PHONEBOOK:\"" + currentPath + "\\SelvoRiaIPSec-1.pbk\"";
             }
 
             Process p = new Process();
@@ -206,6 +207,7 @@ namespace SelvoRia
             // The text itself is not used.
             using (var reader = p.StandardOutput)
                 result = reader.ReadToEnd();
+            p.WaitForExit();
             exitCode = p.ExitCode;
             this.Invoke(new MethodInvoker(delegate ()
                 {
@@ -293,7 +295,7 @@ namespace SelvoRia
             Console.WriteLine(currentPath);
             // Each line must have the form name,host. A line with no comma fails at serv[1].
             serversText = new List<string>();
-            var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("https://vpn-portal.example/vpn/servers/getServers.php?windows=windows");
+            var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(My.MySettingsProperty.Settings.PortalUrl + "servers/getServers.php?windows=windows");
             var response = (System.Net.HttpWebResponse)request.GetResponse();
             var sr0 = new StreamReader(response.GetResponseStream());
             string rString = sr0.ReadLine();

@@ -2,7 +2,8 @@ namespace SelvoRia.My
 {
     /// <summary>
     /// The settings that Visual Basic's My.Settings gives the older client: user-scoped strings,
-    /// empty by default, kept in the user's user.config by Save().
+    /// empty by default, kept in the user's user.config by Save(); and the portal's address, read from
+    /// SelvoRia.exe.config.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGenerated()]
     internal sealed partial class MySettings : System.Configuration.ApplicationSettingsBase
@@ -62,6 +63,17 @@ namespace SelvoRia.My
             set
             {
                 this["Server"] = value;
+            }
+        }
+
+        [System.Configuration.ApplicationScopedSetting()]
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.Configuration.DefaultSettingValue("https://vpn-portal.example/vpn/")]
+        public string PortalUrl
+        {
+            get
+            {
+                return (string)this["PortalUrl"];
             }
         }
     }
