@@ -1,0 +1,74 @@
+using System.Diagnostics;
+
+namespace SelvoRia.Tests;
+
+/// <summary>
+/// The older client (Form1) under Mono, started by stubs/start-classic.sh against the portal and
+/// rasdial stand-ins, its window worked by tests/ClassicDriver (steps and "show:" lines: see Driver.cs).
+/// Each test has its own copy of the program and its own HOME (user.config, key store, rasdial state).
+/// </summary>
+public sealed class ClassicClientTests : IDisposable
+{
+    private const string Servers = " of Frankfurt,London,New York|";
+    private static readonly string Stubs = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs"));
+    private readonly string dir = Directory.CreateTempSubdirectory("selvoria-classic-").FullName;
+
+    public ClassicClientTests()
+    {
+        var build = AppContext.BaseDirectory.Replace("SelvoRia.Tests", "ClassicDriver").Replace("net10.0", "net48");
+        Directory.CreateDirectory(Path.Combine(dir, "app"));
+        foreach (var file in Directory.GetFiles(build))
+            File.Copy(file, Path.Combine(dir, "app", Path.GetFileName(file)));
+    }
+
+    public void Dispose() => Directory.Delete(dir, true);
+
+    private string Dialled => File.Exists(Path.Combine(dir, ".rasdial-stand-in")) ? File.ReadAllText(Path.Combine(dir, ".rasdial-stand-in")) : "";
+
+    private string Start(string program, params string[] args)
+    {
+        var start = new ProcessStartInfo(program, args) { RedirectStandardOutput = true };
+        foreach (var (name, folder) in new[] { ("HOME", ""), ("XDG_CONFIG_HOME", ".config"), ("XDG_DATA_HOME", ".local/share") })
+            start.Environment[name] = Path.Combine(dir, folder);
+        using var process = Process.Start(start)!;
+        var output = process.StandardOutput.ReadToEndAsync();
+        if (!process.WaitForExit(60_000))
+            process.Kill(entireProcessTree: true);
+        return output.Result;
+    }
+
+    private string Run(params string[] steps) => Start(Path.Combine(Stubs, "start-classic.sh"), [Path.Combine(dir, "app", "ClassicDriver.exe"), .. steps]);
+
+    [Fact] // L1
+    public void StartShowsPlaceholdersOrTheSavedSignInAndServerAndFindsAnActiveConnection()
+    {
+        Assert.Contains("show: Email|Password|masked=False|Frankfurt" + Servers + "Connect", Run("show", "user=grace@example.com", "pass=cobol*1959", "server=New York", "click"));
+        Assert.Equal("SelvoRiaIPSecIkev2\n127.0.0.4\ngrace@example.com\n", Dialled);
+        Assert.Contains("show: grace@example.com|vpn-grace-2m9q|masked=True|New York" + Servers + "Disconnect", Run("show"));
+    }
+
+    [Fact] // L2
+    public void ConnectVerifiesWithThePortalSavesAndDialsEachProtocol()
+    {
+        var output = Run("user=ada@example.com", "pass=wrong", "server=London", "click", "show", "pass=lovelace-42", "click", "show", "click", "pptp", "click", "show");
+        // rasdial refuses the password with 691, but a Linux exit status keeps its low byte alone
+        // (691 & 0xFF = 179): under Mono Form1 shows it as "any other code".
+        Assert.Contains("box: Error: Windows Error: 179", output);
+        Assert.Contains("show: ada@example.com|wrong|masked=False|London" + Servers + "Connect", output);
+        Assert.Equal(2, output.Split("show: ada@example.com|vpn-ada-7f3k|masked=False|London" + Servers + "Disconnect").Length - 1);
+        Assert.Equal("SelvoRiaPPTP\n127.0.0.3\nada@example.com\n", Dialled);
+    }
+
+    [Fact] // L3
+    public void DisconnectEndsTheConnectionFoundAtStart()
+    {
+        Start(Path.Combine(Stubs, "rasdial.exe"), "SelvoRiaPPTP", "ada@example.com", "vpn-ada-7f3k", "/PHONEBOOK:" + Path.Combine(dir, "app", "SelvoRiapptp.pbk"));
+        Assert.NotEqual("", Dialled);
+        Assert.Contains("|Connect", Run("click", "show"));
+        Assert.Equal("", Dialled);
+    }
+
+    [Fact] // L4
+    public void EmailPlaceholderClearsOnFirstFocus() =>
+        Assert.Contains("show: ||masked=True|Frankfurt" + Servers + "Connect", Run("focus", "show"));
+}
