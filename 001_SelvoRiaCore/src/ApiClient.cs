@@ -5,6 +5,57 @@ using System.Xml.Linq;
 
 namespace SelvoRia.Core;
 
+/// <summary>
+/// The client's calls to the SelvoRia web service: sign-in, the server list and the manifest.
+/// </summary>
+public sealed class ApiClient
+{
+    /// <summary>The service's message for an unknown e-mail address or a wrong password.</summary>
+    public const string InvalidCredentials = "invalid_credentials";
+
+    /// <summary>The service's message for an account whose e-mail address is not verified yet.</summary>
+    public const string EmailNotVerified = "email_not_verified";
+
+    private static readonly JsonSerializerOptions WebJson = new(JsonSerializerDefaults.Web);
+
+    private readonly HttpClient _http;
+
+    public ApiClient(string baseAddress)
+    {
+        _http = new HttpClient { BaseAddress = new Uri(baseAddress), Timeout = TimeSpan.FromSeconds(15) };
+    }
+
+    /// <summary>
+    /// Signs in; a refusal comes back as an unsuccessful result with the service's message, while
+    /// an unreachable service throws HttpRequestException (or TaskCanceledException on a timeout).
+    /// </summary>
+    public async Task<LoginResult> LoginAsync(string email, string password, CancellationToken ct = default)
+    {
+        using var form = new FormUrlEncodedContent(new Dictionary<string, string>
+        {
+            ["email"] = email,
+            ["password"] = password
+        });
+        using var response = await _http.PostAsync("login", form, ct).ConfigureAwait(false);
+        if (!response.IsSuccessStatusCode) return LoginResult.Failure($"HTTP {(int)response.StatusCode}");
+        await using var body = await response.Content.ReadAsStreamAsync(ct).ConfigureAwait(false);
+        return await JsonSerializer.DeserializeAsync<LoginResult>(body, WebJson, ct).ConfigureAwait(false)
+               ?? LoginResult.Failure("Empty answer");
+    }
+
+    public async Task<IReadOnlyList<ServerInfo>> GetServersAsync(CancellationToken ct = default)
+    {
+        await using var body = await _http.GetStreamAsync("servers", ct).ConfigureAwait(false);
+        return await JsonSerializer.DeserializeAsync<List<ServerInfo>>(body, WebJson, ct).ConfigureAwait(false) ?? [];
+    }
+
+    public async Task<FeatureFlags> GetFeatureFlagsAsync(CancellationToken ct = default)
+    {
+        await using var body = await _http.GetStreamAsync("manifest", ct).ConfigureAwait(false);
+        return await JsonSerializer.DeserializeAsync<FeatureFlags>(body, WebJson, ct).ConfigureAwait(false) ?? FeatureFlags.Default;
+    }
+}
+
 public sealed class ServerInfo
 {
     public required string Name { get; init; }
