@@ -1,6 +1,7 @@
 using SelvoRia.Core;
 using SelvoRia.Services;
 using SelvoRia.ViewModels;
+using CommunityToolkit.Mvvm.Input;
 using H.NotifyIcon;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
@@ -16,6 +17,77 @@ namespace SelvoRia;
 
 public sealed partial class MainWindow : Window
 {
+    private bool _mapReady;
+    private bool _accountWebReady;
+    private bool _exiting;
+
+    public MainWindow(MainViewModel vm)
+    {
+        Vm = vm;
+        InitializeComponent();
+        Vm.ServersLoaded += async (_, _) =>
+        {
+            await EnsureMapReadyAsync();
+            await PushMapAsync();
+            HighlightSelected();
+        };
+        Vm.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(MainViewModel.SelectedServer)) HighlightSelected();
+        };
+        // Closing the window leaves SelvoRia running in the tray; the tray menu's Exit ends it.
+        AppWindow.Closing += (_, e) =>
+        {
+            if (_exiting) return;
+            e.Cancel = true;
+            AppWindow.Hide();
+        };
+        // A second start of the app is redirected here and brings this window back.
+        AppInstance.GetCurrent().Activated += (_, _) => DispatcherQueue.TryEnqueue(ShowFromTray);
+        _ = InitializeAccountWebAsync();
+    }
+
+    public MainViewModel Vm { get; }
+
+    [RelayCommand]
+    private void ShowFromTray()
+    {
+        AppWindow.Show();
+        Activate();
+    }
+
+    private void BeginExit()
+    {
+        _exiting = true;
+        TrayIcon.Dispose();
+        Close();
+    }
+
+    private void OpenUrl(string url) => _ = Windows.System.Launcher.LaunchUriAsync(new Uri(url));
+
+    /// <summary>
+    /// The account site runs behind the sign-in form with its content hidden, so only its
+    /// background shows; a failure leaves the plain window background.
+    /// </summary>
+    private async Task InitializeAccountWebAsync()
+    {
+        try
+        {
+            await AccountWeb.EnsureCoreWebView2Async();
+            AccountWeb.DefaultBackgroundColor = Microsoft.UI.Colors.Transparent;
+            AccountWeb.CoreWebView2.NavigationCompleted += async (_, _) => await ConfigureAccountWebAsync(hidden: true);
+            _accountWebReady = true;
+            AccountWeb.CoreWebView2.Navigate(Vm.AccountUrl);
+        }
+        catch { }
+    }
+
+    private void Password_Changed(object sender, RoutedEventArgs e) => Vm.Password = ((PasswordBox)sender).Password;
+
+    private void SignUp_Click(object sender, RoutedEventArgs e) => OpenUrl(Vm.AccountUrl);
+
+    private void TrayExit_Click(object sender, RoutedEventArgs e) => BeginExit();
+
     /// <summary>
     /// Runs once: _mapReady is set only after navigation and styling finish. Any failure leaves it
     /// false, so the next call tries again, and map pushes and highlights are skipped until then.

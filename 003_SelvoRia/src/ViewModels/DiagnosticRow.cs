@@ -78,10 +78,10 @@ public sealed partial class DiagnosticRow : ObservableObject
 
     public void Apply(DiagnosticStatus status, int? latencyMs, string detail)
     {
-        // Any status other than Ok or Warn, including values not listed here, shows as Fail.
+        // Any status other than Pass or Warn, including values not listed here, shows as Fail.
         State = status switch
         {
-            DiagnosticStatus.Ok => DiagnosticRowState.Pass,
+            DiagnosticStatus.Pass => DiagnosticRowState.Pass,
             DiagnosticStatus.Warn => DiagnosticRowState.Warn,
             _ => DiagnosticRowState.Fail,
         };
