@@ -13,6 +13,10 @@ namespace SelvoRia.ViewModels;
 /// </summary>
 public sealed partial class MainViewModel : ObservableObject
 {
+    /// <summary>The protocols in the order of the main screen's radio buttons.</summary>
+    internal static readonly VpnProtocol[] ProtocolOrder =
+        [VpnProtocol.IpSec, VpnProtocol.FlowTcp, VpnProtocol.WireGuard, VpnProtocol.OpenVpn, VpnProtocol.TlsHttps, VpnProtocol.TlsSmtp];
+
     private const int LoginAttempts = 3;
     private static readonly TimeSpan LoginRetryDelay = TimeSpan.FromSeconds(2);
 
@@ -21,6 +25,9 @@ public sealed partial class MainViewModel : ObservableObject
     private readonly PingService _ping;
     private readonly FlagProvider _flags;
     private readonly TelemetryService _telemetry;
+
+    /// <summary>The protocol whose last connection failed, until one connects.</summary>
+    private VpnProtocol? _lastFailedProtocol;
 
     /// <summary>The servers in the order the service listed them, which the unsorted list keeps.</summary>
     private readonly List<ServerItem> _loadOrder = [];
@@ -35,6 +42,7 @@ public sealed partial class MainViewModel : ObservableObject
         _telemetry = telemetry;
         Text = text;
         Email = settings.Settings.Username;
+        SelectedProtocolIndex = Math.Max(0, Array.IndexOf(ProtocolOrder, settings.Settings.Protocol));
         StatusText = text.Disconnected;
         IsLoggedIn = settings.Settings.LoggedIn;
     }
@@ -83,6 +91,13 @@ public sealed partial class MainViewModel : ObservableObject
 
     [ObservableProperty]
     public partial bool SortByPing { get; set; }
+
+    /// <summary>The index in <see cref="ProtocolOrder"/> of the protocol chosen on the main screen.</summary>
+    [ObservableProperty]
+    [NotifyPropertyChangedFor(nameof(SelectedProtocol))]
+    public partial int SelectedProtocolIndex { get; set; }
+
+    public VpnProtocol SelectedProtocol => ProtocolOrder[SelectedProtocolIndex];
 
     public Visibility LoginVisibility => IsLoggedIn ? Visibility.Collapsed : Visibility.Visible;
     public Visibility MainVisibility => Show(Screens.Main);
@@ -246,6 +261,12 @@ public sealed partial class MainViewModel : ObservableObject
     }
 
     partial void OnSortByPingChanged(bool value) => ApplySort();
+
+    partial void OnSelectedProtocolIndexChanged(int value)
+    {
+        _settings.Settings.Protocol = ProtocolOrder[value];
+        _settings.Save();
+    }
 
     private void OnFavoriteToggled(ServerItem item)
     {
