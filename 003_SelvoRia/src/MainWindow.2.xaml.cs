@@ -34,7 +34,13 @@ public sealed partial class MainWindow : Window
         Vm.PropertyChanged += (_, e) =>
         {
             if (e.PropertyName == nameof(MainViewModel.SelectedServer)) HighlightSelected();
+            if (e.PropertyName == nameof(MainViewModel.SelectedProtocolIndex)) CheckSelectedProtocol();
         };
+        CheckSelectedProtocol();
+        Vm.ConfirmIpv6Warning = ShowIpv6WarningAsync;
+        Vm.OpenVpnServiceConsentNeeded += (_, _) => ShowReconnectConsent();
+        Vm.VpnErrorOccurred += (_, message) => ShowVpnError(message);
+        Vm.UpdateAvailable += (_, update) => ShowUpdatePrompt(update);
         // Closing the window leaves SelvoRia running in the tray; the tray menu's Exit ends it.
         AppWindow.Closing += (_, e) =>
         {
@@ -60,6 +66,7 @@ public sealed partial class MainWindow : Window
     {
         _exiting = true;
         TrayIcon.Dispose();
+        Vm.Shutdown();
         Close();
     }
 
@@ -87,6 +94,12 @@ public sealed partial class MainWindow : Window
     private void SignUp_Click(object sender, RoutedEventArgs e) => OpenUrl(Vm.AccountUrl);
 
     private void TrayExit_Click(object sender, RoutedEventArgs e) => BeginExit();
+
+    private void Protocol_Checked(object sender, RoutedEventArgs e) =>
+        Vm.SelectedProtocolIndex = int.Parse((string)((RadioButton)sender).Tag);
+
+    /// <summary>The radio buttons follow the view model's choice, which the connection helper can change too.</summary>
+    private void CheckSelectedProtocol() => ((RadioButton)ProtocolButtons.Children[Vm.SelectedProtocolIndex]).IsChecked = true;
 
     /// <summary>
     /// Runs once: _mapReady is set only after navigation and styling finish. Any failure leaves it
