@@ -31,11 +31,11 @@ internal static class Stubs
     }
 
     /// <summary>Starts a built stand-in web app of stubs/ on 127.0.0.1 and waits until it listens.</summary>
-    public static StubServer Start(string project)
+    public static StubServer Start(string project, string arguments = "")
     {
         var url = $"http://127.0.0.1:{FreePort()}/";
         var dll = Path.Combine(RepositoryRoot, "stubs", project, "bin", Configuration, "net10.0", $"SelvoRia.{project}.dll");
-        var process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {url}")
+        var process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {url} {arguments}")
         {
             RedirectStandardOutput = true,
             UseShellExecute = false

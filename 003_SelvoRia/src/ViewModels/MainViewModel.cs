@@ -126,6 +126,7 @@ public sealed partial class MainViewModel : ObservableObject
         {
             // Without a manifest the defaults stay in force.
         }
+        OfferUpdate();
 
         if (IsLoggedIn) await LoadServersAsync();
     }
@@ -157,6 +158,7 @@ public sealed partial class MainViewModel : ObservableObject
             saved.DisableTcp = result.DisableTcp;
             saved.LoggedIn = true;
             _settings.Save();
+            _telemetry.SetUser(saved.Username);
             Password = "";
             LoginStatusText = "";
             ActiveScreen = MainScreen.Main;
