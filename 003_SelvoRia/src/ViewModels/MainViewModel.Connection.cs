@@ -122,7 +122,7 @@ public sealed partial class MainViewModel
             {
                 ["protocol"] = e.Protocol.ToString(),
                 ["attempt"] = e.Attempt.ToString(),
-                ["started"] = e.Started.ToString(),
+                ["started"] = e.Started.ToString().ToLowerInvariant(),
                 ["exitCode"] = e.ExitCode.ToString()
             });
         };

@@ -45,6 +45,7 @@ public sealed partial class MainViewModel : ObservableObject
         SelectedProtocolIndex = Math.Max(0, Array.IndexOf(ProtocolOrder, settings.Settings.Protocol));
         StatusText = text.Disconnected;
         IsLoggedIn = settings.Settings.LoggedIn;
+        if (IsLoggedIn) telemetry.SetUser(settings.Settings.Username);
     }
 
     public LocalizedText Text { get; }
@@ -202,6 +203,8 @@ public sealed partial class MainViewModel : ObservableObject
     [RelayCommand]
     private void Logout()
     {
+        _ = _connection?.DisconnectAsync();
+        _telemetry.SetUser("");
         var saved = _settings.Settings;
         saved.LoggedIn = false;
         saved.Password = saved.FlowTcp = saved.FlowUdp = "";
