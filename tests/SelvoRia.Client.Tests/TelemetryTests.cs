@@ -39,10 +39,10 @@ public sealed class TelemetryTests : IDisposable
         vm.Email = "Ada@Example.com";
         vm.Password = "lovelace-42";
         await vm.LoginCommand.ExecuteAsync(null);
-        vm.LogoutCommand.Execute(null);
 
         vm.TrackIpv6WarningDecision("continue", true);
         telemetry.TrackEvent("note", new Dictionary<string, string> { ["text"] = "signed in as ada@example.com" });
+        vm.LogoutCommand.Execute(null);
 
         var sent = "";
         while (!sent.Contains("\"note\""))
