@@ -10,7 +10,6 @@ namespace SelvoRia.Tests;
 public sealed class ClassicClientTests : IDisposable
 {
     private const string Servers = " of Frankfurt,London,New York|";
-    private static readonly string Stubs = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs"));
     private readonly string dir = Directory.CreateTempSubdirectory("selvoria-classic-").FullName;
 
     public ClassicClientTests()
@@ -37,7 +36,7 @@ public sealed class ClassicClientTests : IDisposable
         return output.Result;
     }
 
-    private string Run(params string[] steps) => Start(Path.Combine(Stubs, "start-classic.sh"), [Path.Combine(dir, "app", "ClassicDriver.exe"), .. steps]);
+    private string Run(params string[] steps) => Start(Path.Combine(TestEnvironment.StubsFolder, "start-classic.sh"), [Path.Combine(dir, "app", "ClassicDriver.exe"), .. steps]);
 
     [Fact] // L1
     public void StartShowsPlaceholdersOrTheSavedSignInAndServerAndFindsAnActiveConnection()
@@ -62,7 +61,7 @@ public sealed class ClassicClientTests : IDisposable
     [Fact] // L3
     public void DisconnectEndsTheConnectionFoundAtStart()
     {
-        Start(Path.Combine(Stubs, "rasdial.exe"), "SelvoRiaPPTP", "ada@example.com", "vpn-ada-7f3k", "/PHONEBOOK:" + Path.Combine(dir, "app", "SelvoRiapptp.pbk"));
+        Start(Path.Combine(TestEnvironment.StubsFolder, "rasdial.exe"), "SelvoRiaPPTP", "ada@example.com", "vpn-ada-7f3k", "/PHONEBOOK:" + Path.Combine(dir, "app", "SelvoRiapptp.pbk"));
         Assert.NotEqual("", Dialled);
         Assert.Contains("|Connect", Run("click", "show"));
         Assert.Equal("", Dialled);

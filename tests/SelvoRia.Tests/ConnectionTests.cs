@@ -20,7 +20,7 @@ public class ConnectionTests : IDisposable
 
     public ConnectionTests()
     {
-        var root = Path.GetDirectoryName(TestEnvironment.StubsFolder)!;
+        var root = TestEnvironment.RepositoryRoot;
         File.Copy(Path.Combine(root, "003_SelvoRia", "classic", "SelvoRiaIPSec.pbk"), Path.Combine(_programDirectory, "SelvoRiaIPSec.pbk"));
         Directory.CreateDirectory(Path.Combine(_programDirectory, "openvpn"));
         File.Copy(Path.Combine(root, "003_SelvoRia", "src", "openvpn", "ca.crt"), Path.Combine(_programDirectory, "openvpn", "ca.crt"));

@@ -10,17 +10,10 @@ namespace SelvoRia.Tests;
 /// </summary>
 public class LauncherTests
 {
-    private static string Root()
-    {
-        var dir = new DirectoryInfo(AppContext.BaseDirectory);
-        while (!File.Exists(Path.Combine(dir.FullName, "SelvoRia.slnx"))) dir = dir.Parent!;
-        return dir.FullName;
-    }
-
     /// <summary>Returns the launcher's exit code and what the stand-in was asked.</summary>
     private static (int Exit, JsonElement Asked) Run(string locale, params string[] options)
     {
-        var root = Root();
+        var root = TestEnvironment.RepositoryRoot;
         var config = typeof(LauncherTests).Assembly.GetCustomAttribute<AssemblyConfigurationAttribute>()!.Configuration;
         var temp = Directory.CreateTempSubdirectory("selvoria-launcher-").FullName;
         try

@@ -10,8 +10,10 @@ internal static class TestEnvironment
     /// </summary>
     public static string LocalAppData { get; } = Path.Combine(Path.GetTempPath(), "selvoria-tests-" + Guid.NewGuid().ToString("N"));
 
+    public static string RepositoryRoot { get; } = FindRoot();
+
     /// <summary>The repository's stubs folder, put first on PATH for the programs the connection starts.</summary>
-    public static string StubsFolder { get; } = Path.Combine(FindRoot(), "stubs");
+    public static string StubsFolder { get; } = Path.Combine(RepositoryRoot, "stubs");
 
     /// <summary>HOME, where the program stand-ins keep their state.</summary>
     public static string Home { get; } = Path.Combine(LocalAppData, "home");
