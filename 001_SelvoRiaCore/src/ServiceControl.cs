@@ -11,16 +11,8 @@ public static class ServiceControl
     {
         try
         {
-            using var process = Process.Start(new ProcessStartInfo("sc.exe")
-            {
-                ArgumentList = { "query", serviceName },
-                RedirectStandardOutput = true,
-                UseShellExecute = false,
-                CreateNoWindow = true
-            })!;
-            var output = await process.StandardOutput.ReadToEndAsync().ConfigureAwait(false);
-            await process.WaitForExitAsync().ConfigureAwait(false);
-            return process.ExitCode == 0 && output.Contains("RUNNING", StringComparison.Ordinal);
+            var (exitCode, output) = await VpnConnection.RunAsync("sc.exe", "query", serviceName).ConfigureAwait(false);
+            return exitCode == 0 && output.Contains("RUNNING", StringComparison.Ordinal);
         }
         catch (Win32Exception)
         {

@@ -375,7 +375,8 @@ public sealed partial class VpnConnection : IDisposable
         return Path.Combine(_workDirectory, name);
     }
 
-    private static async Task<(int ExitCode, string Output)> RunAsync(string program, params string[] arguments)
+    /// <summary>Runs a program to its end and answers its exit code and output.</summary>
+    internal static async Task<(int ExitCode, string Output)> RunAsync(string program, params string[] arguments)
     {
         using var process = Process.Start(StartInfo(program, arguments))!;
         var output = await process.StandardOutput.ReadToEndAsync();
