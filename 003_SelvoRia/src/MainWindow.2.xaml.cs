@@ -89,8 +89,6 @@ public sealed partial class MainWindow : Window
         catch { }
     }
 
-    private void Password_Changed(object sender, RoutedEventArgs e) => Vm.Password = ((PasswordBox)sender).Password;
-
     private void SignUp_Click(object sender, RoutedEventArgs e) => OpenUrl(Vm.AccountUrl);
 
     private void TrayExit_Click(object sender, RoutedEventArgs e) => BeginExit();

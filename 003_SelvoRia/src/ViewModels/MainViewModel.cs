@@ -71,8 +71,8 @@ public sealed partial class MainViewModel : ObservableObject
     [ObservableProperty]
     public partial string Email { get; set; }
 
-    /// <summary>Set by the view from its PasswordBox, whose password cannot be bound.</summary>
-    public string Password { get; set; } = "";
+    [ObservableProperty]
+    public partial string Password { get; set; } = "";
 
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(IsNotBusy))]
