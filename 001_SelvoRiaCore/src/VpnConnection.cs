@@ -82,12 +82,13 @@ public sealed partial class VpnConnection : IDisposable
         }
     }
 
+    /// <summary>Takes the tunnel down; during a connect, right after the connect ends.</summary>
     public async Task DisconnectAsync()
     {
-        _watch?.Cancel();
         await _gate.WaitAsync();
         try
         {
+            _watch?.Cancel();
             if (State == ConnectionState.Disconnected) return;
             Report(ConnectionState.Disconnecting);
             await StopTunnelAsync();

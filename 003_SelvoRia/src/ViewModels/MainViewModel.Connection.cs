@@ -66,7 +66,7 @@ public sealed partial class MainViewModel
 
     private VpnConnection Connection => _connection ??= CreateConnection();
 
-    [RelayCommand]
+    [RelayCommand(AllowConcurrentExecutions = true)]
     private async Task ToggleConnectAsync()
     {
         if (ConnectionState != ConnectionState.Disconnected)
