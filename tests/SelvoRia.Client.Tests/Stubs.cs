@@ -12,13 +12,22 @@ internal static class Stubs
     /// <summary>Debug or Release, as this test assembly was built.</summary>
     public static string Configuration { get; } = Path.GetFileName(Path.GetDirectoryName(Path.TrimEndingDirectorySeparator(AppContext.BaseDirectory)))!;
 
-    /// <summary>Local application data (XDG_DATA_HOME) in a fresh folder, for the settings store.</summary>
+    /// <summary>HOME, where the program stand-ins keep their state.</summary>
+    public static string Home { get; private set; } = "";
+
+    /// <summary>
+    /// Local application data (XDG_DATA_HOME) and HOME in a fresh folder, for the settings store and
+    /// the program stand-ins, and stubs/ first on PATH.
+    /// </summary>
     [ModuleInitializer]
     internal static void Init()
     {
         var folder = Path.Combine(Path.GetTempPath(), "selvoria-client-tests-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(folder, "SelvoRia"));
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+        Home = Directory.CreateDirectory(Path.Combine(folder, "home")).FullName;
+        Environment.SetEnvironmentVariable("HOME", Home);
+        Environment.SetEnvironmentVariable("PATH", Path.Combine(RepositoryRoot, "stubs") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
     }
 
     public static int FreePort()

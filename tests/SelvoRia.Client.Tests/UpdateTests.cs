@@ -17,9 +17,6 @@ public sealed class UpdateTests : IDisposable
     private readonly string _msiexecLog;
     private StubServer? _service;
 
-    static UpdateTests() =>
-        Environment.SetEnvironmentVariable("PATH", Path.Combine(Stubs.RepositoryRoot, "stubs") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-
     public UpdateTests()
     {
         _msiexecLog = Path.Combine(_temp, "msiexec.json");
