@@ -7,7 +7,7 @@ using SelvoRia.ViewModels;
 namespace SelvoRia.Client.Tests;
 
 /// <summary>
-/// W7: the manifest's update offered at start, its package downloaded from the web service
+/// The manifest's update offered at start, its package downloaded from the web service
 /// stand-in and handed to the msiexec stand-in (stubs/ first on PATH).
 /// </summary>
 [Collection("web service")]
@@ -46,10 +46,10 @@ public sealed class UpdateTests : IDisposable
     [Fact]
     public async Task ANewerVersionIsOfferedDownloadedAndHandedToWindowsInstaller()
     {
-        var (vm, offer) = await StartAsync("1.0.1", false);
+        var (vm, offer) = await StartAsync("1.0.1", true);
 
         Assert.Equal("SelvoRia 1.0.0", vm.AppVersionText);
-        Assert.Equal(new AvailableUpdate(new Version(1, 0, 1), false, $"{_service!.Url}api/downloads/SelvoRia-{Arch}.msi"), offer);
+        Assert.Equal(new AvailableUpdate(new Version(1, 0, 1), true, $"{_service!.Url}api/downloads/SelvoRia-{Arch}.msi"), offer);
         Assert.True(await vm.DownloadAndRunUpdateAsync(offer!));
         for (var i = 0; i < 100 && !File.Exists(_msiexecLog); i++) await Task.Delay(100);
         var log = File.ReadAllText(_msiexecLog);
@@ -57,15 +57,12 @@ public sealed class UpdateTests : IDisposable
         Assert.Contains("\"exitCode\": 0", log);
     }
 
-    [Theory]
-    [InlineData("1.0.0", false, false)]
-    [InlineData("2.1", true, true)]
-    public async Task OnlyANewerVersionIsOfferedAndAMandatoryOneSaysSo(string latest, bool mandatory, bool offered)
+    [Fact]
+    public async Task TheRunningVersionIsNotOffered()
     {
-        var (_, offer) = await StartAsync(latest, mandatory);
+        var (_, offer) = await StartAsync("1.0.0", false);
 
-        Assert.Equal(offered, offer is not null);
-        if (offered) Assert.Equal((new Version(latest), true), (offer!.Version, offer.Mandatory));
+        Assert.Null(offer);
     }
 
     [Fact]

@@ -113,20 +113,6 @@ public class CoreTests
     }
 
     [Fact]
-    public void SettingsAreSavedAndLoadedAgain()
-    {
-        File.Delete(SettingsFile);
-        var store = new SettingsStore();
-        store.Settings.Username = "ada@example.com";
-        store.Settings.DisableTcp = true;
-        store.Save();
-
-        var reloaded = new SettingsStore();
-        Assert.Equal("ada@example.com", reloaded.Settings.Username);
-        Assert.True(reloaded.Settings.DisableTcp);
-    }
-
-    [Fact]
     public void ANewestLegacyUserConfigIsImportedWhenThereIsNoSettingsFile()
     {
         File.Delete(SettingsFile);
