@@ -6,7 +6,7 @@ using SelvoRia.ViewModels;
 
 namespace SelvoRia.Client.Tests;
 
-/// <summary>W9: the view model's events batched to the ingestion endpoint of AzureInsights.json, here a listener on 127.0.0.1.</summary>
+/// <summary>The view model's events batched to the ingestion endpoint of AzureInsights.json, here a listener on 127.0.0.1.</summary>
 [Collection("web service")]
 public sealed class TelemetryTests : IDisposable
 {

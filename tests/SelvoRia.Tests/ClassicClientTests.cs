@@ -38,7 +38,7 @@ public sealed class ClassicClientTests : IDisposable
 
     private string Run(params string[] steps) => Start(Path.Combine(TestEnvironment.StubsFolder, "start-classic.sh"), [Path.Combine(dir, "app", "ClassicDriver.exe"), .. steps]);
 
-    [Fact] // L1
+    [Fact]
     public void StartShowsPlaceholdersOrTheSavedSignInAndServerAndFindsAnActiveConnection()
     {
         Assert.Contains("show: Email|Password|masked=False|Frankfurt" + Servers + "Connect", Run("show", "user=grace@example.com", "pass=cobol*1959", "server=New York", "click"));
@@ -46,7 +46,7 @@ public sealed class ClassicClientTests : IDisposable
         Assert.Contains("show: grace@example.com|vpn-grace-2m9q|masked=True|New York" + Servers + "Disconnect", Run("show"));
     }
 
-    [Fact] // L2
+    [Fact]
     public void ConnectVerifiesWithThePortalSavesAndDialsEachProtocol()
     {
         var output = Run("user=ada@example.com", "pass=wrong", "server=London", "click", "show", "pass=lovelace-42", "click", "show", "click", "pptp", "click", "show");
@@ -58,7 +58,7 @@ public sealed class ClassicClientTests : IDisposable
         Assert.Equal("SelvoRiaPPTP\n127.0.0.3\nada@example.com\n", Dialled);
     }
 
-    [Fact] // L3
+    [Fact]
     public void DisconnectEndsTheConnectionFoundAtStart()
     {
         Start(Path.Combine(TestEnvironment.StubsFolder, "rasdial.exe"), "SelvoRiaPPTP", "ada@example.com", "vpn-ada-7f3k", "/PHONEBOOK:" + Path.Combine(dir, "app", "SelvoRiapptp.pbk"));
@@ -67,7 +67,7 @@ public sealed class ClassicClientTests : IDisposable
         Assert.Equal("", Dialled);
     }
 
-    [Fact] // L4
+    [Fact]
     public void EmailPlaceholderClearsOnFirstFocus() =>
         Assert.Contains("show: ||masked=True|Frankfurt" + Servers + "Connect", Run("focus", "show"));
 }
