@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -19,8 +18,7 @@ public sealed class AdvancedTests
     }
 
     private static MainViewModel NewViewModel(string? serviceUrl = null) =>
-        new(new SettingsStore(), new ApiClient(serviceUrl ?? $"http://127.0.0.1:{Stubs.FreePort()}/api/"), new PingService(), new FlagProvider(),
-            TelemetryService.Create(Path.GetTempPath()), new LocalizedText(new CultureInfo("en-US")));
+        Stubs.NewViewModel(serviceUrl ?? $"http://127.0.0.1:{Stubs.FreePort()}/api/");
 
     [Fact]
     public async Task TheConnectionHelperShowsARowAProbeAndRecommendsTheFirstProtocolThatPassed()

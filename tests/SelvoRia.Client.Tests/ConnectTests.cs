@@ -1,10 +1,8 @@
 using System.Diagnostics;
-using System.Globalization;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
 using SelvoRia.Core;
-using SelvoRia.Services;
 using SelvoRia.ViewModels;
 
 namespace SelvoRia.Client.Tests;
@@ -25,8 +23,7 @@ public sealed class ConnectTests : IDisposable
     {
         // The connection's events then reach the view model in the order they were raised.
         SynchronizationContext.SetSynchronizationContext(null);
-        var vm = new MainViewModel(new SettingsStore(), new ApiClient(_service.Url + "api/"), new PingService(), new FlagProvider(),
-            TelemetryService.Create(Path.GetTempPath()), new LocalizedText(new CultureInfo("en-US")));
+        var vm = Stubs.NewViewModel(_service.Url + "api/");
         vm.Email = "ada@example.com";
         vm.Password = "lovelace-42";
         await vm.LoginCommand.ExecuteAsync(null);

@@ -1,7 +1,5 @@
-using System.Globalization;
 using Microsoft.UI.Xaml;
 using SelvoRia.Core;
-using SelvoRia.Services;
 using SelvoRia.ViewModels;
 
 namespace SelvoRia.Client.Tests;
@@ -12,10 +10,6 @@ public sealed class SignInTests : IDisposable
     private readonly StubServer _service = Stubs.Start("WebService");
 
     public void Dispose() => _service.Dispose();
-
-    private MainViewModel NewViewModel(string serviceUrl) =>
-        new(new SettingsStore(), new ApiClient(serviceUrl), new PingService(), new FlagProvider(),
-            TelemetryService.Create(Path.GetTempPath()), new LocalizedText(new CultureInfo("en-US")));
 
     [Fact]
     public async Task TheWebServiceClientSignsInAndIsRefusedAWrongPassword()
@@ -35,7 +29,7 @@ public sealed class SignInTests : IDisposable
     [Fact]
     public async Task TheViewModelSignsInKeepsTheResultAndSignsOut()
     {
-        var vm = NewViewModel(_service.Url + "api/");
+        var vm = Stubs.NewViewModel(_service.Url + "api/");
         vm.Email = " ada@example.com ";
         vm.Password = "lovelace-42";
 
@@ -48,7 +42,7 @@ public sealed class SignInTests : IDisposable
         Assert.Equal("ada@example.com", saved.Username);
         Assert.Equal("vpn-ada-7f3k", Crypto.DecryptBase64ToString(saved.Password));
         Assert.NotEmpty(saved.FlowUdp);
-        Assert.True(NewViewModel(_service.Url + "api/").IsLoggedIn);
+        Assert.True(Stubs.NewViewModel(_service.Url + "api/").IsLoggedIn);
 
         vm.LogoutCommand.Execute(null);
         Assert.Equal((Visibility.Visible, Visibility.Collapsed), (vm.LoginVisibility, vm.MainVisibility));
@@ -61,7 +55,7 @@ public sealed class SignInTests : IDisposable
     [InlineData("new@example.com", "fresh-start", "Please verify your email address")]
     public async Task TheViewModelShowsWhyTheServiceRefusedTheSignIn(string email, string password, string expected)
     {
-        var vm = NewViewModel(_service.Url + "api/");
+        var vm = Stubs.NewViewModel(_service.Url + "api/");
         vm.Email = email;
         vm.Password = password;
 
@@ -75,7 +69,7 @@ public sealed class SignInTests : IDisposable
     [Fact]
     public async Task AnUnreachableServiceIsTriedAgainThenReported()
     {
-        var vm = NewViewModel($"http://127.0.0.1:{Stubs.FreePort()}/api/");
+        var vm = Stubs.NewViewModel($"http://127.0.0.1:{Stubs.FreePort()}/api/");
         var shown = new List<string>();
         vm.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(vm.LoginStatusText)) shown.Add(vm.LoginStatusText); };
         vm.Email = "ada@example.com";

@@ -1,7 +1,11 @@
 using System.Diagnostics;
+using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
+using SelvoRia.Core;
+using SelvoRia.Services;
+using SelvoRia.ViewModels;
 
 namespace SelvoRia.Client.Tests;
 
@@ -29,6 +33,11 @@ internal static class Stubs
         Environment.SetEnvironmentVariable("HOME", Home);
         Environment.SetEnvironmentVariable("PATH", Path.Combine(RepositoryRoot, "stubs") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
     }
+
+    /// <summary>The view model as App makes it, against the web service at this address, in English.</summary>
+    public static MainViewModel NewViewModel(string serviceUrl) =>
+        new(new SettingsStore(), new ApiClient(serviceUrl), new PingService(), new FlagProvider(),
+            TelemetryService.Create(Path.GetTempPath()), new LocalizedText(new CultureInfo("en-US")));
 
     public static int FreePort()
     {
