@@ -115,8 +115,8 @@ internal static class LegacySettingsMigrator
 
         // Searches every user.config under local application data whose path mentions SelvoRia and
         // picks the most recently written one, since several client builds may each have left
-        // their own folder.
-        return Directory.EnumerateFiles(roaming, "user.config", SearchOption.AllDirectories)
+        // their own folder. Folders that deny listing, as some in every profile do, are skipped.
+        return Directory.EnumerateFiles(roaming, "user.config", new EnumerationOptions { RecurseSubdirectories = true, AttributesToSkip = 0 })
             .Where(p => p.Contains("SelvoRia", StringComparison.OrdinalIgnoreCase))
             .OrderByDescending(File.GetLastWriteTimeUtc)
             .FirstOrDefault();
