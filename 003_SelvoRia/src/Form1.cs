@@ -156,13 +156,14 @@ namespace SelvoRia
                 request.ContentLength = postData.Length;
                 var requestStream = request.GetRequestStream();
                 requestStream.Write(System.Text.Encoding.UTF8.GetBytes(postData), 0, postData.Length);
+                requestStream.Close();
                 var response = (System.Net.HttpWebResponse)request.GetResponse();
                 var sr = new StreamReader(response.GetResponseStream());
                 string rString = sr.ReadLine();
                 sr.Close();
                 // A reply longer than one character replaces the password box. That text is what
-                // gets saved and then passed to rasdial.
-                if (rString.Length > 1)
+                // gets saved and then passed to rasdial. An empty reply keeps what was typed.
+                if (rString != null && rString.Length > 1)
                     TextBox2.Text = rString;
                 Button1.Enabled = true;
                 Button1.Text = "Connecting 2/2";
@@ -339,8 +340,8 @@ namespace SelvoRia
                         i = checked(i + 1);
                     }
 
-                    // Falls back to the first entry. This expects the server list to be non-empty.
-                    if (!serverSelected)
+                    // Falls back to the first entry, if the list has one.
+                    if (!serverSelected && servers.Count > 0)
                         ComboBox1.SelectedIndex = 0;
                     ComboBox1.Enabled = true;
                 }

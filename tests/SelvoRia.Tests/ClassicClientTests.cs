@@ -1,4 +1,7 @@
 using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
 
 namespace SelvoRia.Tests;
 
@@ -56,6 +59,32 @@ public sealed class ClassicClientTests : IDisposable
         Assert.Contains("show: ada@example.com|wrong|masked=False|London" + Servers + "Connect", output);
         Assert.Equal(2, output.Split("show: ada@example.com|vpn-ada-7f3k|masked=False|London" + Servers + "Disconnect").Length - 1);
         Assert.Equal("SelvoRiaPPTP\n127.0.0.3\nada@example.com\n", Dialled);
+    }
+
+    [Fact]
+    public void AnEmptyVerifyReplyDialsWithTheTypedPassword()
+    {
+        // A portal of the test's own that lists one server and answers the verify with no body.
+        var port = new TcpListener(IPAddress.Loopback, 0);
+        port.Start();
+        var url = $"http://127.0.0.1:{((IPEndPoint)port.LocalEndpoint).Port}/vpn/";
+        port.Stop();
+        using var portal = new HttpListener { Prefixes = { url } };
+        portal.Start();
+        _ = Task.Run(async () =>
+        {
+            while (portal.IsListening)
+            {
+                var context = await portal.GetContextAsync();
+                context.Response.Close(context.Request.Url!.AbsolutePath.EndsWith("getServers.php") ? "London,127.0.0.3\n"u8.ToArray() : [], false);
+            }
+        });
+        var config = Path.Combine(dir, "app", "SelvoRia.exe.config");
+        File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "(\"PortalUrl\"[^>]*>\\s*<value>)[^<]*", "${1}" + url));
+
+        var output = Start("mono", Path.Combine(dir, "app", "ClassicDriver.exe"), "user=ada@example.com", "pass=vpn-ada-7f3k", "click", "show");
+
+        Assert.Contains("show: ada@example.com|vpn-ada-7f3k|masked=False|London of London|Disconnect", output);
     }
 
     [Fact]
