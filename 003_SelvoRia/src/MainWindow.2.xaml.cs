@@ -111,14 +111,15 @@ public sealed partial class MainWindow : Window
             await MapWeb.EnsureCoreWebView2Async();
             MapWeb.DefaultBackgroundColor = Microsoft.UI.Colors.Transparent;
             MapWeb.CoreWebView2.SetVirtualHostNameToFolderMapping("appassets.example", AppPaths.BaseDirectory, CoreWebView2HostResourceAccessKind.Allow);
-            var navigated = new TaskCompletionSource();
+            var navigated = new TaskCompletionSource<bool>();
             // The handler is subscribed before Navigate so a fast first load cannot finish before
             // anything is listening.
-            void Navigated(CoreWebView2 s, CoreWebView2NavigationCompletedEventArgs a) => navigated.TrySetResult();
+            void Navigated(CoreWebView2 s, CoreWebView2NavigationCompletedEventArgs a) => navigated.TrySetResult(a.IsSuccess);
             MapWeb.CoreWebView2.NavigationCompleted += Navigated;
             MapWeb.CoreWebView2.Navigate("https://appassets.example/Assets/map/map.html");
-            await navigated.Task;
+            var loaded = await navigated.Task;
             MapWeb.CoreWebView2.NavigationCompleted -= Navigated;
+            if (!loaded) return;
             // A failure to make the page background transparent is ignored; the map still counts
             // as ready.
             try { await MapWeb.CoreWebView2.ExecuteScriptAsync("document.documentElement.style.setProperty('background','transparent','important');document.body && document.body.style.setProperty('background','transparent','important');"); } catch { }
@@ -299,6 +300,10 @@ public sealed partial class MainWindow : Window
             // A mandatory update exits whether or not the page was opened.
             if (update.Mandatory) BeginExit();
         }
-        catch { }
+        catch
+        {
+            // A prompt that could not be shown does not skip a mandatory update.
+            if (update.Mandatory) BeginExit();
+        }
     }
 }

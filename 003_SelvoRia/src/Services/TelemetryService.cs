@@ -103,9 +103,10 @@ public sealed class TelemetryService : IDisposable
             // The increment reserves a slot before the item is queued. A reservation that pushes
             // the count past Capacity is handed back, so queued plus in-flight items stay near
             // 256.
-            if (!IsEnabled || Volatile.Read(ref _disposed) != 0 || Interlocked.Increment(ref _count) > Capacity)
+            if (!IsEnabled || Volatile.Read(ref _disposed) != 0) return;
+            if (Interlocked.Increment(ref _count) > Capacity)
             {
-                if (Volatile.Read(ref _count) > Capacity) Interlocked.Decrement(ref _count);
+                Interlocked.Decrement(ref _count);
                 return;
             }
 
