@@ -29,7 +29,15 @@ internal static class Program
         try
         {
             var extracted = ExtractInstallerPayload();
-            return RunMsi(extracted.MsiPath, extracted.TransformPath, args);
+            try
+            {
+                return RunMsi(extracted.MsiPath, extracted.TransformPath, args);
+            }
+            finally
+            {
+                // msiexec has exited, so the unpacked package and transform are no longer needed.
+                Directory.Delete(Path.GetDirectoryName(extracted.MsiPath), true);
+            }
         }
         catch (Exception ex)
         {
