@@ -3,10 +3,10 @@
 # on 127.0.0.1 for the client's PortalUrl setting (written into SelvoRia.exe.config beside the program),
 # and this folder on PATH for rasdial.exe. The window needs an X display (or: xvfb-run -a).
 # Usage: stubs/start-classic.sh [program.exe [arguments]]
-#   program.exe: default the client's build (dotnet build 003_SelvoRia/classic/SelvoRia.Classic.csproj).
+#   program.exe: default the client's build (dotnet build SelvoRia/classic/SelvoRia.Classic.csproj).
 set -euo pipefail
 stubs="$(cd "$(dirname "$0")" && pwd)"
-program="${1:-$stubs/../003_SelvoRia/classic/bin/Debug/net48/SelvoRia.exe}"
+program="${1:-$stubs/../SelvoRia/classic/bin/Debug/net48/SelvoRia.exe}"
 shift || true
 exec 3< <(exec python3 "$stubs/portal.py")
 portal=$!

@@ -70,7 +70,7 @@ public sealed class AdvancedTests
         store.Save();
         var vm = NewViewModel(service.Url + "api/");
         await vm.InitializeAsync();
-        var countries = CountryBlockList.ParseCountries(File.ReadAllText(Path.Combine(Stubs.RepositoryRoot, "003_SelvoRia", "src", "countryInfo.txt")));
+        var countries = CountryBlockList.ParseCountries(File.ReadAllText(Path.Combine(Stubs.RepositoryRoot, "SelvoRia", "src", "countryInfo.txt")));
         vm.IpBypassRoutes = "10.0.0.0/8";
 
         Assert.Equal(["ipverse", "IPLocate", "IPdeny"], vm.BlockListProviders.Select(p => p.ToString()));

@@ -21,9 +21,9 @@ public class ConnectionTests : IDisposable
     public ConnectionTests()
     {
         var root = TestEnvironment.RepositoryRoot;
-        File.Copy(Path.Combine(root, "003_SelvoRia", "classic", "SelvoRiaIPSec.pbk"), Path.Combine(_programDirectory, "SelvoRiaIPSec.pbk"));
+        File.Copy(Path.Combine(root, "SelvoRia", "classic", "SelvoRiaIPSec.pbk"), Path.Combine(_programDirectory, "SelvoRiaIPSec.pbk"));
         Directory.CreateDirectory(Path.Combine(_programDirectory, "openvpn"));
-        File.Copy(Path.Combine(root, "003_SelvoRia", "src", "openvpn", "ca.crt"), Path.Combine(_programDirectory, "openvpn", "ca.crt"));
+        File.Copy(Path.Combine(root, "SelvoRia", "src", "openvpn", "ca.crt"), Path.Combine(_programDirectory, "openvpn", "ca.crt"));
         if (Directory.Exists(StandIns)) Directory.Delete(StandIns, recursive: true);
         File.Delete(Path.Combine(TestEnvironment.Home, ".rasdial-stand-in"));
         Directory.CreateDirectory(StandIns);

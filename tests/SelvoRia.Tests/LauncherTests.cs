@@ -19,7 +19,7 @@ public class LauncherTests
         try
         {
             var start = new ProcessStartInfo("mono") { UseShellExecute = false };
-            start.ArgumentList.Add(Path.Combine(root, "002_part", "bin", config, "net48", "SelvoRiaSetup.exe"));
+            start.ArgumentList.Add(Path.Combine(root, "SelvoRiaSetup", "bin", config, "net48", "SelvoRiaSetup.exe"));
             foreach (var option in options) start.ArgumentList.Add(option);
             start.Environment["LC_ALL"] = locale;
             start.Environment["PATH"] = Path.Combine(root, "stubs") + Path.PathSeparator + start.Environment["PATH"];
