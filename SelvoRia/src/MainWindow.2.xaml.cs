@@ -38,7 +38,7 @@ public sealed partial class MainWindow : Window
         };
         CheckSelectedProtocol();
         Vm.ConfirmIpv6Warning = ShowIpv6WarningAsync;
-        Vm.OpenVpnServiceConsentNeeded += (_, _) => ShowReconnectConsent();
+        Vm.OpenVpnServiceConsentNeeded += (_, _) => ShowOpenVpnServiceConsent();
         Vm.VpnErrorOccurred += (_, message) => ShowVpnError(message);
         Vm.UpdateAvailable += (_, update) => ShowUpdatePrompt(update);
         // Closing the window leaves SelvoRia running in the tray; the tray menu's Exit ends it.

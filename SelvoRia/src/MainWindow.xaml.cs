@@ -9,7 +9,7 @@ namespace SelvoRia
         /// Runs as async void, so an exception escaping it would not reach a caller; the catch
         /// below swallows every failure, including dialog or service-start errors.
         /// </summary>
-        private async void ShowReconnectConsent()
+        private async void ShowOpenVpnServiceConsent()
         {
             // WinUI 3 needs XamlRoot set before ShowAsync, or the dialog has nowhere to show.
             var dialog = new Microsoft.UI.Xaml.Controls.ContentDialog
