@@ -210,7 +210,7 @@ public sealed partial class MainWindow : Window
             var ignoreCheck = new CheckBox { Content = Vm.Text["Ipv6WarningIgnore"] };
             var panel = new StackPanel { Spacing = 16 };
             panel.Children.Add(new TextBlock { Text = Vm.Text["Ipv6WarningBody"], TextWrapping = TextWrapping.Wrap });
-            panel.Children.Add(new TextBlock { Text = string.Format(Vm.Text["Ipv6WarningService"], "SelvoRiaRouteService"), TextWrapping = TextWrapping.Wrap });
+            panel.Children.Add(new TextBlock { Text = string.Format(Vm.Text["Ipv6WarningService"], MainViewModel.RouteServiceName), TextWrapping = TextWrapping.Wrap });
             panel.Children.Add(ignoreCheck);
             var dialog = new ContentDialog { Title = Vm.Text["Ipv6WarningTitle"], Content = panel, PrimaryButtonText = Vm.Text["Ipv6WarningContinue"], CloseButtonText = Vm.Text["Ipv6WarningCancel"], DefaultButton = ContentDialogButton.Close, XamlRoot = Root.XamlRoot };
             // Cancelling hides the open dialog; Hide is queued back onto the UI thread because the

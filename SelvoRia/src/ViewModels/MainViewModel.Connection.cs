@@ -9,7 +9,7 @@ namespace SelvoRia.ViewModels;
 public sealed partial class MainViewModel
 {
     /// <summary>SelvoRia's route service; without it IPv6 traffic bypasses the tunnel.</summary>
-    private const string RouteServiceName = "SelvoRiaRouteService";
+    internal const string RouteServiceName = "SelvoRiaRouteService";
 
     private VpnConnection? _connection;
 
