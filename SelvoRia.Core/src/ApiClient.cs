@@ -110,13 +110,13 @@ internal static class LegacySettingsMigrator
 
     private static string? FindLatestLegacyConfig()
     {
-        var roaming = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-        if (!Directory.Exists(roaming)) return null;
+        var localAppData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+        if (!Directory.Exists(localAppData)) return null;
 
         // Searches every user.config under local application data whose path mentions SelvoRia and
         // picks the most recently written one, since several client builds may each have left
         // their own folder. Folders that deny listing, as some in every profile do, are skipped.
-        return Directory.EnumerateFiles(roaming, "user.config", new EnumerationOptions { RecurseSubdirectories = true, AttributesToSkip = 0 })
+        return Directory.EnumerateFiles(localAppData, "user.config", new EnumerationOptions { RecurseSubdirectories = true, AttributesToSkip = 0 })
             .Where(p => p.Contains("SelvoRia", StringComparison.OrdinalIgnoreCase))
             .OrderByDescending(File.GetLastWriteTimeUtc)
             .FirstOrDefault();
