@@ -128,16 +128,16 @@ namespace SelvoRia
             var p = new Process();
             if (connected > 0)
             {
-                var proc = new ProcessStartInfo("rasdial.exe", "/DISCONNECT");
-                proc.UseShellExecute = false;
-                proc.RedirectStandardOutput = true;
-                proc.WindowStyle = ProcessWindowStyle.Hidden;
-                proc.CreateNoWindow = true;
-                p.StartInfo = proc;
+                var startInfo = new ProcessStartInfo("rasdial.exe", "/DISCONNECT");
+                startInfo.UseShellExecute = false;
+                startInfo.RedirectStandardOutput = true;
+                startInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                startInfo.CreateNoWindow = true;
+                p.StartInfo = startInfo;
                 p.Start();
                 using (var reader = p.StandardOutput)
                 {
-                    string result = reader.ReadToEnd();
+                    reader.ReadToEnd();
                 }
 
                 connected = 0;
@@ -148,7 +148,7 @@ namespace SelvoRia
                 Button1.Text = "Connecting 1/2";
                 Button1.Enabled = false;
                 string postData = "password=" + Uri.EscapeDataString(TextBox2.Text);
-                var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(My.MySettingsProperty.Settings.PortalUrl + "windows/verify.php?username=" + Uri.EscapeDataString(TextBox1.Text));
+                var request = System.Net.WebRequest.Create(My.MySettingsProperty.Settings.PortalUrl + "windows/verify.php?username=" + Uri.EscapeDataString(TextBox1.Text));
                 request.Method = "POST";
                 request.ContentType = "application/x-www-form-urlencoded";
                 // The character count equals the byte count only because EscapeDataString leaves
@@ -157,14 +157,14 @@ namespace SelvoRia
                 var requestStream = request.GetRequestStream();
                 requestStream.Write(System.Text.Encoding.UTF8.GetBytes(postData), 0, postData.Length);
                 requestStream.Close();
-                var response = (System.Net.HttpWebResponse)request.GetResponse();
-                var sr = new StreamReader(response.GetResponseStream());
-                string rString = sr.ReadLine();
-                sr.Close();
+                var response = request.GetResponse();
+                var reader = new StreamReader(response.GetResponseStream());
+                string reply = reader.ReadLine();
+                reader.Close();
                 // A reply longer than one character replaces the password box. That text is what
                 // gets saved and then passed to rasdial. An empty reply keeps what was typed.
-                if (rString != null && rString.Length > 1)
-                    TextBox2.Text = rString;
+                if (reply != null && reply.Length > 1)
+                    TextBox2.Text = reply;
                 Button1.Enabled = true;
                 Button1.Text = "Connecting 2/2";
                 Button1.Enabled = false;
@@ -177,7 +177,6 @@ namespace SelvoRia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         private void myVPNWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             string currentPath = Application.StartupPath;
@@ -196,18 +195,17 @@ namespace SelvoRia
             }
 
             Process p = new Process();
-            var proc = new ProcessStartInfo("rasdial.exe", cmdArgs);
-            proc.UseShellExecute = false;
-            proc.RedirectStandardOutput = true;
-            proc.WindowStyle = ProcessWindowStyle.Hidden;
-            proc.CreateNoWindow = true;
-            p.StartInfo = proc;
+            var startInfo = new ProcessStartInfo("rasdial.exe", cmdArgs);
+            startInfo.UseShellExecute = false;
+            startInfo.RedirectStandardOutput = true;
+            startInfo.WindowStyle = ProcessWindowStyle.Hidden;
+            startInfo.CreateNoWindow = true;
+            p.StartInfo = startInfo;
             p.Start();
-            string result;
             // Redirected output must be read to the end, or the child can block on a full pipe.
             // The text itself is not used.
             using (var reader = p.StandardOutput)
-                result = reader.ReadToEnd();
+                reader.ReadToEnd();
             p.WaitForExit();
             exitCode = p.ExitCode;
             this.Invoke(new MethodInvoker(delegate ()
@@ -262,12 +260,12 @@ namespace SelvoRia
             connected = 0;
             Button1.Text = "Connect";
             var p = new Process();
-            var proc = new ProcessStartInfo("rasdial.exe", "");
-            proc.UseShellExecute = false;
-            proc.RedirectStandardOutput = true;
-            proc.WindowStyle = ProcessWindowStyle.Hidden;
-            proc.CreateNoWindow = true;
-            p.StartInfo = proc;
+            var startInfo = new ProcessStartInfo("rasdial.exe", "");
+            startInfo.UseShellExecute = false;
+            startInfo.RedirectStandardOutput = true;
+            startInfo.WindowStyle = ProcessWindowStyle.Hidden;
+            startInfo.CreateNoWindow = true;
+            p.StartInfo = startInfo;
             p.Start();
             string result;
             using (var reader = p.StandardOutput)
@@ -296,14 +294,14 @@ namespace SelvoRia
             Console.WriteLine(currentPath);
             // Each line must have the form name,host. A line with no comma fails at serv[1].
             serversText = new List<string>();
-            var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(My.MySettingsProperty.Settings.PortalUrl + "servers/getServers.php?windows=windows");
-            var response = (System.Net.HttpWebResponse)request.GetResponse();
-            var sr0 = new StreamReader(response.GetResponseStream());
-            string rString = sr0.ReadLine();
-            while (rString != null)
+            var request = System.Net.WebRequest.Create(My.MySettingsProperty.Settings.PortalUrl + "servers/getServers.php?windows=windows");
+            var response = request.GetResponse();
+            var reader = new StreamReader(response.GetResponseStream());
+            string serverLine = reader.ReadLine();
+            while (serverLine != null)
             {
-                serversText.Add(rString);
-                rString = sr0.ReadLine();
+                serversText.Add(serverLine);
+                serverLine = reader.ReadLine();
             }
 
             Console.WriteLine("Receieved Servers");
@@ -315,7 +313,7 @@ namespace SelvoRia
                     string line = serversText.Count > 0 ? serversText[i] : null;
                     while (line is object)
                     {
-                        string[] serv = line.Split(',').ToArray();
+                        string[] serv = line.Split(',');
                         ComboBox1.Items.Add(serv[0]);
                         // The host must be added before SelectedIndex is set below. Setting it
                         // raises SelectedIndexChanged, which reads servers[i].
@@ -337,7 +335,7 @@ namespace SelvoRia
                             serverSelected = true;
                         }
 
-                        i = checked(i + 1);
+                        i++;
                     }
 
                     // Falls back to the first entry, if the list has one.
