@@ -43,7 +43,7 @@ public static class IpBypassParser
         for (int i = 0; i < bytes.Length; i++)
         {
             int bits = prefix - i * 8;
-            bytes[i] = bits >= 8 ? bytes[i] : bits <= 0 ? (byte)0 : (byte)(bytes[i] & (byte)(0xff << (8 - bits)));
+            bytes[i] = bits >= 8 ? bytes[i] : bits <= 0 ? (byte)0 : (byte)(bytes[i] & (0xff << (8 - bits)));
         }
         return new IPAddress(bytes);
     }
