@@ -28,10 +28,10 @@ internal static class Ipv6WarningTranslations
         // only for an unknown key. The language must be a bare code such as "de"; a regional tag
         // such as "de-DE" is not trimmed here and lands on English. A null language makes the
         // dictionary lookup throw rather than fall back.
-        var lang = Values.TryGetValue(language, out var arr) ? arr : Values["en"];
+        var row = Values.TryGetValue(language, out var found) ? found : Values["en"];
         // The Service string keeps a {0} placeholder, which the caller fills with string.Format;
         // it is returned unformatted.
-        value = lang[index];
+        value = row[index];
         return true;
     }
 
