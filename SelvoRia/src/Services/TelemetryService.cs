@@ -145,7 +145,7 @@ public sealed class TelemetryService : IDisposable
 
                 // A Rejected outcome is completed and dropped like an accepted one. Only a thrown
                 // exception leads to a retry.
-                var outcome = await SendBatchAsync(pending, _stop.Token).ConfigureAwait(false);
+                await SendBatchAsync(pending, _stop.Token).ConfigureAwait(false);
                 CompleteBatch(pending);
                 pending = null;
                 failedAttempts = 0;
