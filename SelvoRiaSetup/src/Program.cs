@@ -82,7 +82,7 @@ internal static class Program
                     throw new InvalidOperationException("Embedded transform resource was not found for culture " + selectedCulture + ".");
                 }
 
-                transformPath = Path.Combine(extractionRoot, "SelvoRiaSetup." + selectedCulture + ".mst");
+                transformPath = Path.Combine(extractionRoot, transformResourceName);
                 using (var output = File.Create(transformPath))
                 {
                     transformStream.CopyTo(output);
