@@ -44,7 +44,8 @@ public sealed class ConnectTests : IDisposable
         await Task.WhenAll(vm.ToggleConnectCommand.ExecuteAsync(null), attempt);
 
         var bridge = StandIn("udp2tcp.json").EnumerateArray().Single().GetProperty("pid").GetInt32();
-        Assert.Throws<ArgumentException>(() => Process.GetProcessById(bridge));
+        // A killed process stays listed until it is reaped, which may take a moment.
+        Assert.True(SpinWait.SpinUntil(() => { try { Process.GetProcessById(bridge).Dispose(); return false; } catch (ArgumentException) { return true; } }, 5000));
         // Nor does the tunnel's watch bring it back.
         await Task.Delay(6000);
         Assert.Equal([ConnectionState.Disconnecting, ConnectionState.Disconnected], states[^2..]);
